@@ -1,0 +1,214 @@
+using Markdig;
+using Microsoft.Web.WebView2.Core;
+using System;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.IO;
+using System.Net.Http;
+using System.Runtime.CompilerServices;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
+
+namespace AlveDor
+{
+    /// <summary>
+    /// Interaktionslogik für pc_info.xaml
+    /// </summary>
+    public partial class pc_info : Page
+    {
+        private int index;
+        public pc_info()
+        {
+            InitializeComponent();
+            Vars.app_news_list.Clear();
+            foreach (ListContent.news_content content in Vars.news_list)
+            {
+                if (content.Category == "PC-Info" || content.Category == "News")
+                {
+                    Vars.app_news_list.Add(content);
+                }
+            }
+            LB_an.ItemsSource = Vars.app_news_list;
+            LB_cl.ItemsSource = Vars.pc_info_list;
+            if (!Vars.IsConnected)
+            {
+                grid_noNet.Visibility = Visibility.Visible;
+            }
+
+            for (int i = 0; i < Vars.versions_list.Count; i++)
+            {
+                if (Vars.versions_list[i].AppName == "PC-Info")
+                {
+                    dev_ver_TB.Text = Vars.versions_list[i].Develop;
+                    index = i;
+                }
+            }
+        }
+
+        private void start_btn_Click(object sender, RoutedEventArgs e)
+        {
+            if (CB_version.SelectedIndex == 0)
+            {
+                try
+                {
+                    int a = 0;
+                    for (int i = 0; i < Vars.apps_list.Count; i++)
+                    {
+                        if (Vars.apps_list[i].app_name == Vars.supported_apps[2])
+                        {
+                            a = i;
+                        }
+                    }
+                    ProcessStartInfo startInfo = new ProcessStartInfo();
+                    startInfo.WorkingDirectory = Path.GetDirectoryName(Vars.apps_list[a].path);
+                    Console.WriteLine(Path.GetDirectoryName(Vars.apps_list[a].path));
+                    startInfo.FileName = Vars.apps_list[a].path;
+
+                    Process.Start(startInfo);
+
+                    if (Vars.close)
+                    {
+                        Application.Current.Shutdown();
+                        Console.WriteLine("Fenster geschlossen?");
+                    }
+                    else
+                    {
+                        Console.WriteLine("Anscheind nicht!");
+                    }
+                }
+                catch (Exception ex)
+                {
+                    MessageBox_Win win = new MessageBox_Win(ex.Message, "Error by trying to start application");
+                    win.ShowDialog();
+                }
+            }
+            else if (CB_version.SelectedIndex == 1)
+            {
+                if (Vars.versions_list.Count > 0)
+                {
+                    if (Vars.versions_list[index].Main != dev_ver_TB.Text)
+                    {
+                        if (!File.Exists(@"C:/Users/" + Environment.UserName + "/AppData/Local/Programs/BELTAZO-PCInfoDev/PC-Info.exe") || Vars.pciDevVersion != dev_ver_TB.Text)
+                        {
+                            downloader downloader = new downloader("https://downloads.example/Downloads/Devs/PC-InfoDevSetup.exe", "PC-Info");
+                            downloader.Show();
+
+                            Vars.pciDevVersion = dev_ver_TB.Text;
+                            DataHandler.Devs_LoadSave(true);
+                        }
+                        else
+                        {
+                            ProcessStartInfo processStartInfo = new ProcessStartInfo();
+                            processStartInfo.WorkingDirectory = Path.GetDirectoryName(@"C:/Users/" + Environment.UserName + "/AppData/Local/Programs/PC-Info");
+                            processStartInfo.FileName = @"C:/Users/" + Environment.UserName + "/AppData/Local/Programs/PC-Info/PC-Info.exe";
+
+                            Process.Start(processStartInfo);
+                        }
+                    }
+                    else
+                    {
+                        try
+                        {
+                            int a = 0;
+                            for (int i = 0; i < Vars.apps_list.Count; i++)
+                            {
+                                if (Vars.apps_list[i].app_name == Vars.supported_apps[2])
+                                {
+                                    a = i;
+                                }
+                            }
+                            ProcessStartInfo startInfo = new ProcessStartInfo();
+                            startInfo.WorkingDirectory = Path.GetDirectoryName(Vars.apps_list[a].path);
+                            Console.WriteLine(Path.GetDirectoryName(Vars.apps_list[a].path));
+                            startInfo.FileName = Vars.apps_list[a].path;
+
+                            Process.Start(startInfo);
+
+                            if (Vars.close)
+                            {
+                                Application.Current.Shutdown();
+                                Console.WriteLine("Fenster geschlossen?");
+                            }
+                            else
+                            {
+                                Console.WriteLine("Anscheind nicht!");
+                            }
+                        }
+                        catch (Exception ex)
+                        {
+                            MessageBox_Win win = new MessageBox_Win(ex.Message, "Error by trying to start application");
+                            win.ShowDialog();
+                        }
+                    }
+                }
+                else
+                {
+                    MessageBox_Win win = new MessageBox_Win("No internet connection", "Failure");
+                    win.ShowDialog();
+                }
+            }
+        }
+
+        private void readmore_btn_Click(object sender, RoutedEventArgs e)
+        {
+            try
+            {
+                if (Uri.TryCreate(Vars.app_news_list[LB_an.SelectedIndex].Link, UriKind.Absolute, out Uri link)
+                    && (link.Scheme == Uri.UriSchemeHttp || link.Scheme == Uri.UriSchemeHttps))
+                {
+                    Process.Start(link.AbsoluteUri);
+                }
+                else
+                {
+                    Console.WriteLine("Invalid news link");
+                }
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine(ex.Message);
+            }
+        }
+
+        private void LB_cl_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+            Open_clAsync();
+        }
+
+        private async void Open_clAsync()
+        {
+            await web.EnsureCoreWebView2Async();
+            web.CoreWebView2.Settings.AreDefaultContextMenusEnabled = false;
+            web.CoreWebView2.Settings.AreBrowserAcceleratorKeysEnabled = false;
+            web.CoreWebView2.Settings.AreDefaultScriptDialogsEnabled = false;
+            web.CoreWebView2.Settings.IsPasswordAutosaveEnabled = false;
+            web.CoreWebView2.Settings.IsWebMessageEnabled = true;
+            try
+            {
+                HttpClient client = new HttpClient();
+                string markdown = await client.GetStringAsync(Vars.pc_info_list[LB_cl.SelectedIndex].File);
+
+                cl_name_TB.Text = Vars.pc_info_list[LB_cl.SelectedIndex].Version;
+                string html = $"<!DOCTYPE html><html><head><style>{MarkdownStyle.CSS()}</style></head><body>{Markdown.ToHtml(markdown)}</body></html>";
+                web.NavigateToString(html);
+
+                cl_grid.Visibility = Visibility.Visible;
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine(ex.Message);
+            }
+        }
+
+        private void close_btn_Click(object sender, RoutedEventArgs e)
+        {
+            cl_grid.Visibility = Visibility.Hidden;
+            LB_cl.UnselectAll();
+        }
+
+        private void bdr_img_SizeChanged(object sender, SizeChangedEventArgs e)
+        {
+            (sender as Border).Height = (sender as Border).ActualWidth / 2.35;
+        }
+    }
+}

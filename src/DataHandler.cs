@@ -1,5 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Xml;
+using System.Xml.Serialization;
 using System.Windows;
 using AlveDor;
 using AlveDor.ControlBar;
@@ -91,7 +94,7 @@ namespace AlveDor
                 // a missing file is created empty.
                 if (!File.Exists(path1))
                 {
-                    File.Create(path1);
+                    File.Create(path1).Close();
 
                     Console.WriteLine($"Data.ld erstellt");
                 }
@@ -104,7 +107,7 @@ namespace AlveDor
 
                 if (!File.Exists(path2))
                 {
-                    File.Create(path2);
+                    File.Create(path2).Close();
 
                     Console.WriteLine($"Apps.ld erstellt");
                 }
@@ -118,7 +121,7 @@ namespace AlveDor
 
                 if (!File.Exists(path3))
                 {
-                    File.Create(path3);
+                    File.Create(path3).Close();
 
                     Console.WriteLine($"themes.theme erstellt");
                 }
@@ -132,7 +135,7 @@ namespace AlveDor
 
                 if (!File.Exists(path4))
                 {
-                    File.Create(path4);
+                    File.Create(path4).Close();
 
                     Console.WriteLine($"colorlist.color erstellt");
                 }
@@ -150,7 +153,7 @@ namespace AlveDor
 
                 if (!File.Exists(path5))
                 {
-                    File.Create(path5);
+                    File.Create(path5).Close();
 
                     Console.WriteLine($"colorlist.color erstellt");
                 }
@@ -168,7 +171,7 @@ namespace AlveDor
                 // AlveDor.
                 if (!File.Exists(file1))
                 {
-                    File.Create(file1);
+                    File.Create(file1).Close();
 
                     Console.WriteLine($"{file1} erstellt");
                 }
@@ -183,7 +186,7 @@ namespace AlveDor
                 string file2 = "devs.txt";
                 if (!File.Exists(file2))
                 {
-                    File.Create(file2);
+                    File.Create(file2).Close();
 
                     Console.WriteLine($"{file2} erstellt");
                 }
@@ -240,6 +243,27 @@ namespace AlveDor
             }
             
 
+        }
+
+        /// <summary>
+        /// Reads a list written by XmlSerializer (root element ArrayOf + type name) from a URL or a
+        /// path; a failure is only logged and gives an empty list.
+        /// </summary>
+        public static List<T> LoadList<T>(string url)
+        {
+            try
+            {
+                XmlSerializer serializer = new XmlSerializer(typeof(List<T>));
+                XmlReader reader = XmlReader.Create(url);
+                List<T> list = (List<T>)serializer.Deserialize(reader);
+                reader.Close();
+                return list;
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine("Fehler beim laden (" + ex.Message + ")");
+                return new List<T>();
+            }
         }
 
         //Config-File
@@ -330,8 +354,10 @@ namespace AlveDor
         }
 
         /// <summary>
-        /// Writes the settings, the user's own apps and the quick-start entries. The layout of each
-        /// file must match load().
+        /// Writes the settings, the user's own apps, the quick-start entries and, from index 2 on
+        /// (after the two built-in themes), the themes to themes.theme (two lines a theme: image,
+        /// then text) and their colours to colorlist.color (twelve lines a set: bg, sh, st, pu,
+        /// each r, g, b). The layout of each file must match load().
         /// </summary>
         public static void save()
         {
@@ -399,7 +425,37 @@ namespace AlveDor
 
                 file1.Close();
 
+                //--------------
+                //Themes & Colorlist
+                //--------------
+                StreamWriter tmlist = new StreamWriter(@"AlveDor\LauncherData\themes.theme");
+                for (int i = 2; i < Vars.theme_List.Count; i++)
+                {
+                    tmlist.WriteLine(Vars.theme_List[i].theme_img);
+                    tmlist.WriteLine(Vars.theme_List[i].theme_txt);
+                }
+                tmlist.Close();
 
+                StreamWriter cllist = new StreamWriter(@"AlveDor\LauncherData\colorlist.color");
+                for (int i = 2; i < Vars.color_list.Count; i++)
+                {
+                    cllist.WriteLine(Vars.color_list[i].bg_r);
+                    cllist.WriteLine(Vars.color_list[i].bg_g);
+                    cllist.WriteLine(Vars.color_list[i].bg_b);
+
+                    cllist.WriteLine(Vars.color_list[i].sh_r);
+                    cllist.WriteLine(Vars.color_list[i].sh_g);
+                    cllist.WriteLine(Vars.color_list[i].sh_b);
+
+                    cllist.WriteLine(Vars.color_list[i].st_r);
+                    cllist.WriteLine(Vars.color_list[i].st_g);
+                    cllist.WriteLine(Vars.color_list[i].st_b);
+
+                    cllist.WriteLine(Vars.color_list[i].pu_r);
+                    cllist.WriteLine(Vars.color_list[i].pu_g);
+                    cllist.WriteLine(Vars.color_list[i].pu_b);
+                }
+                cllist.Close();
             }
             catch (Exception ex)
             {

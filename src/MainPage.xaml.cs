@@ -1,5 +1,6 @@
 using System;
 using static AlveDor.Vars;
+using AlveDor.ControlBar;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
@@ -102,7 +103,7 @@ namespace AlveDor
                 // This label and the three tool cases below must match the values stored in
                 // defaultstart exactly. The window title set in each case is the display name
                 // shown on the menu button, not this key.
-                case "BELTAZO-NoTas":
+                case "Notivity":
                     // A tool page can be chosen as the start page even when its button is still
                     // Collapsed because the tool is not in apps_list. The page then opens and its
                     // hidden entry is marked as selected.
@@ -144,7 +145,7 @@ namespace AlveDor
                     System.Windows.Application.Current.Resources["WindowTitle"] = string.Format("Notivity");
 
                     break;
-                case "BELTAZO-Finance":
+                case "Contoa":
                     beltazo_notas_btn.FontSize = 14;
                     beltazo_notas_btn.FontWeight = System.Windows.FontWeights.Medium;
                     bdr_nt.Height = 0;
@@ -178,12 +179,11 @@ namespace AlveDor
                     cnt_sn.Foreground = System.Windows.Media.Brushes.White;
                     cnt_yi.Foreground = System.Windows.Media.Brushes.White;
                     cnt_yn.Foreground = System.Windows.Media.Brushes.White;
-                    // The finance tool's title is its menu label "Contoa", matching cnt_pfn,
-                    // rather than the defaultstart key.
+                    // The finance tool's title is its menu label "Contoa", matching cnt_pfn.
                     System.Windows.Application.Current.Resources["WindowTitle"] = string.Format("Contoa");
 
                     break;
-                case "BELTAZO-Fuelinfo":
+                case "Fuelinfo":
                     beltazo_notas_btn.FontSize = 14;
                     beltazo_notas_btn.FontWeight = System.Windows.FontWeights.Medium;
                     bdr_nt.Height = 0;

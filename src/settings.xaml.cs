@@ -8,7 +8,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Xml.Linq;
 using System.Xml.Serialization;
-using static AlveDor.ListContent;
+using AlveDor.ListContent;
 using System.Security.Cryptography.X509Certificates;
 
 namespace AlveDor
@@ -268,15 +268,16 @@ namespace AlveDor
                 {
                     if (Vars.supported_apps[i] == Path.GetFileNameWithoutExtension(dialog.FileName))
                     {
-                        for (int j = 0; j < Vars.apps_list.Count; j++)
+                        for (int j = 0; j <= Vars.apps_list.Count; j++)
                         {
-                            if (Vars.apps_list[j].app_name == Path.GetFileNameWithoutExtension(dialog.FileName))
+                            if (j < Vars.apps_list.Count && Vars.apps_list[j].app_name == Path.GetFileNameWithoutExtension(dialog.FileName))
                             {
                                 MessageBox_Win messageBox = new MessageBox_Win("The app is already added to the launcher!", "Error by executing");
                                 messageBox.ShowDialog();
+                                a = true;
                                 break;
                             }
-                            else if (j == Vars.apps_list.Count - 1)
+                            else if (j == Vars.apps_list.Count)
                             {
                                 //add app
                                 string imgPath = "";
@@ -333,7 +334,7 @@ namespace AlveDor
         //change the select combobox
         private void CB_select_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
-            if (CB_select.SelectedIndex >= 1)
+            if (CB_select.SelectedIndex >= 0)
             {
                 Vars.defaultstart = CB_select.Items[CB_select.SelectedIndex].ToString();
                 DataHandler.save();

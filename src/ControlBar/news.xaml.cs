@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using System.Net.Http;
 using System.Windows;
 using System.Windows.Controls;
-using tools = AlveDor.Tools;
 
 namespace AlveDor.ControlBar
 {

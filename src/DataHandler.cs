@@ -474,29 +474,30 @@ namespace AlveDor
                 //--------------
                 //Save Daten
                 //--------------
-                StreamReader sr = new StreamReader(@"AlveDor\LauncherData\Data.ld");
+                using (StreamReader sr = new StreamReader(@"AlveDor\LauncherData\Data.ld"))
+                {
+                    // Boolean.Parse throws on an empty or missing line, so an empty Data.ld skips all
+                    // six settings and keeps the current defaults.
+                    Vars.close = Boolean.Parse(sr.ReadLine());
+                    Console.WriteLine("Vars.close wurde erfolgreich geladen");
 
-                // Boolean.Parse throws on an empty or missing line, so an empty Data.ld skips all
-                // six settings and keeps the current defaults.
-                Vars.close = Boolean.Parse(sr.ReadLine());
-                Console.WriteLine("Vars.close wurde erfolgreich geladen");
+                    Vars.snake_music_mute = Boolean.Parse(sr.ReadLine());
+                    Console.WriteLine("Vars.snake_music_mute wurde erfolgreich geladen");
 
-                Vars.snake_music_mute = Boolean.Parse(sr.ReadLine());
-                Console.WriteLine("Vars.snake_music_mute wurde erfolgreich geladen");
+                    Vars.darkMode = Boolean.Parse(sr.ReadLine());
+                    Console.WriteLine("Vars.darkMode wurde erfolgreich geladen");
 
-                Vars.darkMode = Boolean.Parse(sr.ReadLine());
-                Console.WriteLine("Vars.darkMode wurde erfolgreich geladen");
+                    Vars.ImgPath = sr.ReadLine();
+                    Console.WriteLine("Vars.ImgPath wurde geladen");
 
-                Vars.ImgPath = sr.ReadLine();
-                Console.WriteLine("Vars.ImgPath wurde geladen");
+                    Vars.current_sel_theme = int.Parse(sr.ReadLine());
+                    Console.WriteLine("Vars.current_sel_theme wurde geladen");
 
-                Vars.current_sel_theme = int.Parse(sr.ReadLine());
-                Console.WriteLine("Vars.current_sel_theme wurde geladen");
+                    Vars.defaultstart = sr.ReadLine();
+                    Console.WriteLine("Vars.defaultstart geladen");
 
-                Vars.defaultstart = sr.ReadLine();
-                Console.WriteLine("Vars.defaultstart geladen");
-
-                sr.Close();
+                    sr.Close();
+                }
             }
             catch (Exception ex)
             {
@@ -796,19 +797,20 @@ namespace AlveDor
         {
             try
             {
-                StreamReader loadAd = new StreamReader(@"SnakeData\Data\Fortschritte.txt");
-
-                Boolean customize = false;
-
-                int c = 0;
-                while (!loadAd.EndOfStream)
+                using (StreamReader loadAd = new StreamReader(@"SnakeData\Data\Fortschritte.txt"))
                 {
-                    customize = Boolean.Parse(loadAd.ReadLine());
+                    Boolean customize = false;
 
-                    c++;
+                    int c = 0;
+                    while (!loadAd.EndOfStream)
+                    {
+                        customize = Boolean.Parse(loadAd.ReadLine());
+
+                        c++;
+                    }
+                    Console.WriteLine(customize);
+                    return customize;
                 }
-                Console.WriteLine(customize);
-                return customize;
             }
             catch (Exception ex)
             {

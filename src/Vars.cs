@@ -53,16 +53,18 @@ namespace AlveDor
             string pingurl = "status-check.example";
             bool result = false;
 
-            Ping p = new Ping();
-            try
+            using (Ping p = new Ping())
             {
-                // Waits at most 3000 ms. Any exception, such as an unresolvable host, yields
-                // false; hosts or firewalls that drop ICMP also give false.
-                PingReply reply = p.Send(pingurl, 3000);
-                if (reply.Status == IPStatus.Success)
-                    return true;
+                try
+                {
+                    // Waits at most 3000 ms. Any exception, such as an unresolvable host, yields
+                    // false; hosts or firewalls that drop ICMP also give false.
+                    PingReply reply = p.Send(pingurl, 3000);
+                    if (reply.Status == IPStatus.Success)
+                        return true;
+                }
+                catch { }
             }
-            catch { }
 
             return result;
             

@@ -49,7 +49,7 @@ namespace AlveDor
             {
                 try
                 {
-                    int a = 0;
+                    int a = -1;
                     for (int i = 0; i < Vars.apps_list.Count; i++)
                     {
                         if (Vars.apps_list[i].app_name == Vars.supported_apps[0])
@@ -96,7 +96,7 @@ namespace AlveDor
                         else
                         {
                             ProcessStartInfo processStartInfo = new ProcessStartInfo();
-                            processStartInfo.WorkingDirectory = Path.GetDirectoryName(@"C:/Users/" + Environment.UserName + "/AppData/Local/Programs/Contoa");
+                            processStartInfo.WorkingDirectory = Path.GetDirectoryName(@"C:/Users/" + Environment.UserName + "/AppData/Local/Programs/Contoa/Contoa.exe");
                             processStartInfo.FileName = @"C:/Users/" + Environment.UserName + "/AppData/Local/Programs/Contoa/Contoa.exe";
 
                             Process.Start(processStartInfo);
@@ -106,7 +106,7 @@ namespace AlveDor
                     {
                         try
                         {
-                            int a = 0;
+                            int a = -1;
                             for (int i = 0; i < Vars.apps_list.Count; i++)
                             {
                                 if (Vars.apps_list[i].app_name == Vars.supported_apps[0])
@@ -180,8 +180,11 @@ namespace AlveDor
             web.CoreWebView2.Settings.IsWebMessageEnabled = true;
             try
             {
-                HttpClient client = new HttpClient();
-                string markdown = await client.GetStringAsync(Vars.beltazo_finance_list[LB_cl.SelectedIndex].File);
+                string markdown;
+                using (HttpClient client = new HttpClient())
+                {
+                    markdown = await client.GetStringAsync(Vars.beltazo_finance_list[LB_cl.SelectedIndex].File);
+                }
 
                 cl_name_TB.Text = Vars.beltazo_finance_list[LB_cl.SelectedIndex].Version;
                 string html = $"<!DOCTYPE html><html><head><style>{MarkdownStyle.CSS()}</style></head><body>{Markdown.ToHtml(markdown)}</body></html>";

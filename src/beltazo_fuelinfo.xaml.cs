@@ -52,7 +52,7 @@ namespace AlveDor
             {
                 try
                 {
-                    int a = 0;
+                    int a = -1;
                     for (int i = 0; i < Vars.apps_list.Count; i++)
                     {
                         if (Vars.apps_list[i].app_name == Vars.supported_apps[1])
@@ -99,7 +99,7 @@ namespace AlveDor
                         else
                         {
                             ProcessStartInfo processStartInfo = new ProcessStartInfo();
-                            processStartInfo.WorkingDirectory = Path.GetDirectoryName(@"C:/Users/" + Environment.UserName + "/AppData/Local/Programs/Fuelinfo");
+                            processStartInfo.WorkingDirectory = Path.GetDirectoryName(@"C:/Users/" + Environment.UserName + "/AppData/Local/Programs/Fuelinfo/Fuelinfo.exe");
                             processStartInfo.FileName = @"C:/Users/" + Environment.UserName + "/AppData/Local/Programs/Fuelinfo/Fuelinfo.exe";
 
                             Process.Start(processStartInfo);
@@ -109,7 +109,7 @@ namespace AlveDor
                     {
                         try
                         {
-                            int a = 0;
+                            int a = -1;
                             for (int i = 0; i < Vars.apps_list.Count; i++)
                             {
                                 if (Vars.apps_list[i].app_name == Vars.supported_apps[1])
@@ -183,8 +183,11 @@ namespace AlveDor
             web.CoreWebView2.Settings.IsWebMessageEnabled = true;
             try
             {
-                HttpClient client = new HttpClient();
-                string markdown = await client.GetStringAsync(Vars.beltazo_fuelinfo_list[LB_cl.SelectedIndex].File);
+                string markdown;
+                using (HttpClient client = new HttpClient())
+                {
+                    markdown = await client.GetStringAsync(Vars.beltazo_fuelinfo_list[LB_cl.SelectedIndex].File);
+                }
 
                 cl_name_TB.Text = Vars.beltazo_fuelinfo_list[LB_cl.SelectedIndex].Version;
                 string html = $"<!DOCTYPE html><html><head><style>{MarkdownStyle.CSS()}</style></head><body>{Markdown.ToHtml(markdown)}</body></html>";

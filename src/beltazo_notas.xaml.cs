@@ -53,7 +53,7 @@ namespace AlveDor
             {
                 try
                 {
-                    int index = 0;
+                    int index = -1;
                     for (int i = 0; i < Vars.apps_list.Count; i++)
                     {
                         if (Vars.apps_list[i].app_name == Vars.supported_apps[3])
@@ -101,7 +101,7 @@ namespace AlveDor
                         {
                             ProcessStartInfo startInfo = new ProcessStartInfo();
                             startInfo.FileName = @"C:/Users/" + Environment.UserName + "/AppData/Local/Programs/Notivity/Notivity.exe";
-                            startInfo.WorkingDirectory = Path.GetDirectoryName(@"C:/Users/" + Environment.UserName + "/AppData/Local/Programs/Notivity");
+                            startInfo.WorkingDirectory = Path.GetDirectoryName(@"C:/Users/" + Environment.UserName + "/AppData/Local/Programs/Notivity/Notivity.exe");
                             Process.Start(startInfo);
                         }
                     }
@@ -109,7 +109,7 @@ namespace AlveDor
                     {
                         try
                         {
-                            int index = 0;
+                            int index = -1;
                             for (int i = 0; i < Vars.apps_list.Count; i++)
                             {
                                 if (Vars.apps_list[i].app_name == Vars.supported_apps[3])
@@ -185,8 +185,11 @@ namespace AlveDor
             web.CoreWebView2.Settings.IsWebMessageEnabled = true;
             try
             {
-                HttpClient httpClient = new HttpClient();
-                string markdownText = await httpClient.GetStringAsync(Vars.beltazo_notas_list[LB_cl.SelectedIndex].File);
+                string markdownText;
+                using (HttpClient httpClient = new HttpClient())
+                {
+                    markdownText = await httpClient.GetStringAsync(Vars.beltazo_notas_list[LB_cl.SelectedIndex].File);
+                }
                 cl_name_TB.Text = Vars.beltazo_notas_list[LB_cl.SelectedIndex].Version;
 
                 string htmlContent = "<!DOCTYPE html><html><head><style>" + MarkdownStyle.CSS() + "</style></head><body>" + Markdown.ToHtml(markdownText) + "</body></html>";

@@ -52,7 +52,7 @@ namespace AlveDor
             {
                 try
                 {
-                    int a = 0;
+                    int a = -1;
                     for (int i = 0; i < Vars.apps_list.Count; i++)
                     {
                         if (Vars.apps_list[i].app_name == Vars.supported_apps[2])
@@ -89,7 +89,7 @@ namespace AlveDor
                 {
                     if (Vars.versions_list[index].Main != dev_ver_TB.Text)
                     {
-                        if (!File.Exists(@"C:/Users/" + Environment.UserName + "/AppData/Local/Programs/BELTAZO-PCInfoDev/PC-Info.exe") || Vars.pciDevVersion != dev_ver_TB.Text)
+                        if (!File.Exists(@"C:/Users/" + Environment.UserName + "/AppData/Local/Programs/PC-Info/PC-Info.exe") || Vars.pciDevVersion != dev_ver_TB.Text)
                         {
                             downloader downloader = new downloader("https://downloads.example/Downloads/Devs/PC-InfoDevSetup.exe", "PC-Info");
                             downloader.Show();
@@ -100,7 +100,7 @@ namespace AlveDor
                         else
                         {
                             ProcessStartInfo processStartInfo = new ProcessStartInfo();
-                            processStartInfo.WorkingDirectory = Path.GetDirectoryName(@"C:/Users/" + Environment.UserName + "/AppData/Local/Programs/PC-Info");
+                            processStartInfo.WorkingDirectory = Path.GetDirectoryName(@"C:/Users/" + Environment.UserName + "/AppData/Local/Programs/PC-Info/PC-Info.exe");
                             processStartInfo.FileName = @"C:/Users/" + Environment.UserName + "/AppData/Local/Programs/PC-Info/PC-Info.exe";
 
                             Process.Start(processStartInfo);
@@ -110,7 +110,7 @@ namespace AlveDor
                     {
                         try
                         {
-                            int a = 0;
+                            int a = -1;
                             for (int i = 0; i < Vars.apps_list.Count; i++)
                             {
                                 if (Vars.apps_list[i].app_name == Vars.supported_apps[2])
@@ -185,8 +185,11 @@ namespace AlveDor
             web.CoreWebView2.Settings.IsWebMessageEnabled = true;
             try
             {
-                HttpClient client = new HttpClient();
-                string markdown = await client.GetStringAsync(Vars.pc_info_list[LB_cl.SelectedIndex].File);
+                string markdown;
+                using (HttpClient client = new HttpClient())
+                {
+                    markdown = await client.GetStringAsync(Vars.pc_info_list[LB_cl.SelectedIndex].File);
+                }
 
                 cl_name_TB.Text = Vars.pc_info_list[LB_cl.SelectedIndex].Version;
                 string html = $"<!DOCTYPE html><html><head><style>{MarkdownStyle.CSS()}</style></head><body>{Markdown.ToHtml(markdown)}</body></html>";

@@ -190,12 +190,12 @@ namespace AlveDor
             try
             {
                 DataHandler.Snake_custom(Vars.color_list[LB_Themes.SelectedIndex].bg_r, Vars.color_list[LB_Themes.SelectedIndex].bg_g, Vars.color_list[LB_Themes.SelectedIndex].bg_b, Vars.color_list[LB_Themes.SelectedIndex].st_r, Vars.color_list[LB_Themes.SelectedIndex].st_g, Vars.color_list[LB_Themes.SelectedIndex].st_b, Vars.color_list[LB_Themes.SelectedIndex].sh_r, Vars.color_list[LB_Themes.SelectedIndex].sh_g, Vars.color_list[LB_Themes.SelectedIndex].sh_b, Vars.color_list[LB_Themes.SelectedIndex].pu_r, Vars.color_list[LB_Themes.SelectedIndex].pu_g, Vars.color_list[LB_Themes.SelectedIndex].pu_b);
+                Vars.current_sel_theme = LB_Themes.SelectedIndex;
             }
             catch (Exception exception)
             {
                 Console.WriteLine(exception.Message);
             }
-            Vars.current_sel_theme = LB_Themes.SelectedIndex;
             DataHandler.Snake_Music();
             DataHandler.save();
         }
@@ -356,28 +356,52 @@ namespace AlveDor
                             Console.WriteLine("Install PC_Component_Info");
                             downloader dd = new downloader("https://apps.example/Downloads/PC-InfoSetup.exe", Vars.supported_apps[2]);
                             dd.Show();
-                            HttpClient pclient = new HttpClient();
-                            string Presponse = await pclient.GetStringAsync("https://api.countapi.xyz/hit/apps.example/PC_INFO_COUNTER_KEY");
-                            pclient.Dispose();
-                            Console.WriteLine(Presponse);
+                            try
+                            {
+                                using (HttpClient pclient = new HttpClient())
+                                {
+                                    string Presponse = await pclient.GetStringAsync("https://api.countapi.xyz/hit/apps.example/PC_INFO_COUNTER_KEY");
+                                    Console.WriteLine(Presponse);
+                                }
+                            }
+                            catch (Exception ex)
+                            {
+                                Console.WriteLine(ex.Message);
+                            }
                             break;
                         case "Contoa":
                             Console.WriteLine("Install BELTAZO-Finance");
                             downloader d = new downloader("https://apps.example/Downloads/ContoaSetup.exe", Vars.supported_apps[0]);
                             d.Show();
-                            HttpClient client = new HttpClient();
-                            string response = await client.GetStringAsync("https://api.countapi.xyz/hit/apps.example/CONTOA_COUNTER_KEY");
-                            client.Dispose();
-                            Console.WriteLine(response);
+                            try
+                            {
+                                using (HttpClient client = new HttpClient())
+                                {
+                                    string response = await client.GetStringAsync("https://api.countapi.xyz/hit/apps.example/CONTOA_COUNTER_KEY");
+                                    Console.WriteLine(response);
+                                }
+                            }
+                            catch (Exception ex)
+                            {
+                                Console.WriteLine(ex.Message);
+                            }
                             break;
                         case "Fuelinfo":
                             Console.WriteLine("Install BELTAZO-Fuelinfo");
                             downloader de = new downloader("https://apps.example/Downloads/FuelinfoSetup.exe", Vars.supported_apps[1]);
                             de.Show();
-                            HttpClient fclient = new HttpClient();
-                            string Fresponse = await fclient.GetStringAsync("https://api.countapi.xyz/hit/apps.example/FUELINFO_COUNTER_KEY");
-                            fclient.Dispose();
-                            Console.WriteLine(Fresponse);
+                            try
+                            {
+                                using (HttpClient fclient = new HttpClient())
+                                {
+                                    string Fresponse = await fclient.GetStringAsync("https://api.countapi.xyz/hit/apps.example/FUELINFO_COUNTER_KEY");
+                                    Console.WriteLine(Fresponse);
+                                }
+                            }
+                            catch (Exception ex)
+                            {
+                                Console.WriteLine(ex.Message);
+                            }
                             break;
                         case "Notivity":
                             try
@@ -385,10 +409,11 @@ namespace AlveDor
                                 Console.WriteLine("Install BELTAZO-Notas");
                                 downloader di = new downloader("https://apps.example/Downloads/NotivitySetup.exe", Vars.supported_apps[3]);
                                 di.Show();
-                                HttpClient Nclient = new HttpClient();
-                                string Nresponse = await Nclient.GetStringAsync("https://api.countapi.xyz/hit/apps.example/FUELINFO_COUNTER_KEY");
-                                Nclient.Dispose();
-                                Console.WriteLine(Nresponse);
+                                using (HttpClient Nclient = new HttpClient())
+                                {
+                                    string Nresponse = await Nclient.GetStringAsync("https://api.countapi.xyz/hit/apps.example/FUELINFO_COUNTER_KEY");
+                                    Console.WriteLine(Nresponse);
+                                }
                             }
                             catch (Exception ex)
                             {

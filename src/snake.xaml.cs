@@ -107,15 +107,15 @@ namespace AlveDor
             try
             {
                 // theme_List and color_list are parallel: the same index describes the same theme.
-                // With no selection (-1) indexing throws here, and the error is only logged.
+                // With no selection (-1) indexing throws here, the error is only logged and the
+                // stored theme stays as it was.
                 DataHandler.Snake_custom(Vars.color_list[LB_Themes.SelectedIndex].bg_r, Vars.color_list[LB_Themes.SelectedIndex].bg_g, Vars.color_list[LB_Themes.SelectedIndex].bg_b, Vars.color_list[LB_Themes.SelectedIndex].st_r, Vars.color_list[LB_Themes.SelectedIndex].st_g, Vars.color_list[LB_Themes.SelectedIndex].st_b, Vars.color_list[LB_Themes.SelectedIndex].sh_r, Vars.color_list[LB_Themes.SelectedIndex].sh_g, Vars.color_list[LB_Themes.SelectedIndex].sh_b, Vars.color_list[LB_Themes.SelectedIndex].pu_r, Vars.color_list[LB_Themes.SelectedIndex].pu_g, Vars.color_list[LB_Themes.SelectedIndex].pu_b);
+                Vars.current_sel_theme = LB_Themes.SelectedIndex;
             }
             catch (Exception s)
             {
                 Console.WriteLine(s.Message);
             }
-            // Runs even if applying the colours failed, so the index is stored regardless.
-            Vars.current_sel_theme = LB_Themes.SelectedIndex;
             DataHandler.Snake_Music();
             DataHandler.save();
         }

@@ -70,9 +70,23 @@ namespace AlveDor.Tests
         }
 
         [Fact]
-        public void snake_custom_advancement_is_false_without_Fortschritte()
+        public void snake_custom_advancement_reads_the_last_line_and_leaves_the_file_closed()
         {
             Assert.False(DataHandler.snake_custom_advancement());
+
+            File.WriteAllText(@"SnakeData\Data\Fortschritte.txt", "False\nTrue\n");
+            Assert.True(DataHandler.snake_custom_advancement());
+            File.Open(@"SnakeData\Data\Fortschritte.txt", FileMode.Open, FileAccess.Write, FileShare.None).Close();
+        }
+
+        [Fact]
+        public void load_leaves_an_empty_Data_ld_closed_for_the_next_save()
+        {
+            File.WriteAllText(@"AlveDor\LauncherData\Data.ld", "");
+
+            DataHandler.load();
+
+            File.Open(@"AlveDor\LauncherData\Data.ld", FileMode.Open, FileAccess.Write, FileShare.None).Close();
         }
 
         [Fact]

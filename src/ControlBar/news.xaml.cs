@@ -49,18 +49,19 @@ namespace AlveDor.ControlBar
             web.CoreWebView2.Settings.IsPasswordAutosaveEnabled = false;
             web.CoreWebView2.Settings.IsWebMessageEnabled = true;
 
-            // A fetch or index failure is only logged and the article view stays hidden.
-            // UnselectAll also raises this event with SelectedIndex -1, which lands here.
+            // A fetch failure or a missing selection is only logged and the article view stays
+            // hidden. UnselectAll also raises this event with no selected item, which lands here.
             try
             {
-                HttpClient client = new HttpClient();
-
-
                 //Load news
-                string text = await client.GetStringAsync(Vars.sort_news_list[LB_News.SelectedIndex].Link);
+                string text;
+                using (HttpClient client = new HttpClient())
+                {
+                    text = await client.GetStringAsync(((news_content)LB_News.SelectedItem).Link);
+                }
 
                 
-                NewsTitleTB.Text = Vars.sort_news_list[LB_News.SelectedIndex].Title;
+                NewsTitleTB.Text = ((news_content)LB_News.SelectedItem).Title;
 
                 // The Markdown text is converted to HTML and wrapped in a complete page, with the
                 // CSS inlined because the page has no base URL.
@@ -86,7 +87,7 @@ namespace AlveDor.ControlBar
             
             // With these boxes ticked, the search runs over the full news list; otherwise it
             // narrows the list already filtered by category.
-            if (CHB_pcinfo.IsChecked == true && CHB_beltazo_fa.IsChecked == true && CHB_beltazo_fi.IsChecked == true )
+            if (CHB_pcinfo.IsChecked == true && CHB_beltazo_fa.IsChecked == true && CHB_beltazo_fi.IsChecked == true && CHB_beltazo_nts.IsChecked == true)
             {
                 Vars.sort_news_list.Clear();
                 //suche news

@@ -350,78 +350,64 @@ namespace AlveDor
             {
                 if (item is string)
                 {
-                    switch ((string)item)
+                    try
                     {
-                        case "PC_Component_Info":
-                            Console.WriteLine("Install PC_Component_Info");
-                            downloader dd = new downloader("https://apps.example/Downloads/PC-InfoSetup.exe", Vars.supported_apps[2]);
-                            dd.Show();
-                            try
-                            {
+                        switch ((string)item)
+                        {
+                            case "PC_Component_Info":
+                                Console.WriteLine("Install PC_Component_Info");
+                                downloader dd = new downloader("https://apps.example/Downloads/PC-InfoSetup.exe", Vars.supported_apps[2]);
+                                dd.Show();
                                 using (HttpClient pclient = new HttpClient())
                                 {
                                     string Presponse = await pclient.GetStringAsync("https://api.countapi.xyz/hit/apps.example/PC_INFO_COUNTER_KEY");
                                     Console.WriteLine(Presponse);
                                 }
-                            }
-                            catch (Exception ex)
-                            {
-                                Console.WriteLine(ex.Message);
-                            }
-                            break;
-                        case "Contoa":
-                            Console.WriteLine("Install BELTAZO-Finance");
-                            downloader d = new downloader("https://apps.example/Downloads/ContoaSetup.exe", Vars.supported_apps[0]);
-                            d.Show();
-                            try
-                            {
+                                break;
+                            case "Contoa":
+                                Console.WriteLine("Install BELTAZO-Finance");
+                                downloader d = new downloader("https://apps.example/Downloads/ContoaSetup.exe", Vars.supported_apps[0]);
+                                d.Show();
                                 using (HttpClient client = new HttpClient())
                                 {
                                     string response = await client.GetStringAsync("https://api.countapi.xyz/hit/apps.example/CONTOA_COUNTER_KEY");
                                     Console.WriteLine(response);
                                 }
-                            }
-                            catch (Exception ex)
-                            {
-                                Console.WriteLine(ex.Message);
-                            }
-                            break;
-                        case "Fuelinfo":
-                            Console.WriteLine("Install BELTAZO-Fuelinfo");
-                            downloader de = new downloader("https://apps.example/Downloads/FuelinfoSetup.exe", Vars.supported_apps[1]);
-                            de.Show();
-                            try
-                            {
+                                break;
+                            case "Fuelinfo":
+                                Console.WriteLine("Install BELTAZO-Fuelinfo");
+                                downloader de = new downloader("https://apps.example/Downloads/FuelinfoSetup.exe", Vars.supported_apps[1]);
+                                de.Show();
                                 using (HttpClient fclient = new HttpClient())
                                 {
                                     string Fresponse = await fclient.GetStringAsync("https://api.countapi.xyz/hit/apps.example/FUELINFO_COUNTER_KEY");
                                     Console.WriteLine(Fresponse);
                                 }
-                            }
-                            catch (Exception ex)
-                            {
-                                Console.WriteLine(ex.Message);
-                            }
-                            break;
-                        case "Notivity":
-                            try
-                            {
-                                Console.WriteLine("Install BELTAZO-Notas");
-                                downloader di = new downloader("https://apps.example/Downloads/NotivitySetup.exe", Vars.supported_apps[3]);
-                                di.Show();
-                                using (HttpClient Nclient = new HttpClient())
+                                break;
+                            case "Notivity":
+                                try
                                 {
-                                    string Nresponse = await Nclient.GetStringAsync("https://api.countapi.xyz/hit/apps.example/FUELINFO_COUNTER_KEY");
-                                    Console.WriteLine(Nresponse);
+                                    Console.WriteLine("Install BELTAZO-Notas");
+                                    downloader di = new downloader("https://apps.example/Downloads/NotivitySetup.exe", Vars.supported_apps[3]);
+                                    di.Show();
+                                    using (HttpClient Nclient = new HttpClient())
+                                    {
+                                        string Nresponse = await Nclient.GetStringAsync("https://api.countapi.xyz/hit/apps.example/FUELINFO_COUNTER_KEY");
+                                        Console.WriteLine(Nresponse);
+                                    }
                                 }
-                            }
-                            catch (Exception ex)
-                            {
-                                new MessageBox_Win("No release version of Notivity can be found!\n" + ex.Message,"Error").ShowDialog();
-                            }
-                            break;
-                        default:
-                            break;
+                                catch (Exception ex)
+                                {
+                                    new MessageBox_Win("No release version of Notivity can be found!\n" + ex.Message,"Error").ShowDialog();
+                                }
+                                break;
+                            default:
+                                break;
+                        }
+                    }
+                    catch (Exception ex)
+                    {
+                        Console.WriteLine(ex.Message);
                     }
                 }
                 y.Add(item.ToString());

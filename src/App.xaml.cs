@@ -8,11 +8,7 @@ namespace AlveDor
     /// </summary>
     public partial class App : Application
     {
-        /// <summary>
-        /// Runs before MainWindow opens: the save files first, then the detected apps (before
-        /// load() adds anything to apps_list), the settings, the development versions and, when
-        /// online, the site's lists.
-        /// </summary>
+        // The detected apps come before load(), which adds the apps added in Settings.
         private void Application_Startup(object sender, StartupEventArgs e)
         {
             DataHandler.create();
@@ -22,12 +18,13 @@ namespace AlveDor
 
             if (Vars.IsConnected)
             {
-                Vars.news_list = DataHandler.LoadList<news_content>("https://apps.example/Launcher/news.xml");
-                Vars.versions_list = DataHandler.LoadList<appinfo_content>("https://apps.example/Launcher/versions.xml");
-                Vars.beltazo_finance_list = DataHandler.LoadList<CL_Content>("https://apps.example/Launcher/Contoa.xml");
-                Vars.beltazo_fuelinfo_list = DataHandler.LoadList<CL_Content>("https://apps.example/Launcher/Fuelinfo.xml");
-                Vars.pc_info_list = DataHandler.LoadList<CL_Content>("https://apps.example/Launcher/PC-Info.xml");
-                Vars.beltazo_notas_list = DataHandler.LoadList<CL_Content>("https://apps.example/Launcher/Notivity.xml");
+                string site = "https://apps.example/Launcher/";
+                Vars.news_list = DataHandler.LoadList<news_content>(site + "news.xml");
+                Vars.versions_list = DataHandler.LoadList<appinfo_content>(site + "versions.xml");
+                Vars.beltazo_finance_list = DataHandler.LoadList<CL_Content>(site + "Contoa.xml");
+                Vars.beltazo_fuelinfo_list = DataHandler.LoadList<CL_Content>(site + "Fuelinfo.xml");
+                Vars.pc_info_list = DataHandler.LoadList<CL_Content>(site + "PC-Info.xml");
+                Vars.beltazo_notas_list = DataHandler.LoadList<CL_Content>(site + "Notivity.xml");
             }
         }
     }

@@ -245,10 +245,7 @@ namespace AlveDor
 
         }
 
-        /// <summary>
-        /// Reads a list written by XmlSerializer (root element ArrayOf + type name) from a URL or a
-        /// path; a failure is only logged and gives an empty list.
-        /// </summary>
+        // Reads a list written by XmlSerializer from a URL or a path; a failure gives an empty list.
         public static List<T> LoadList<T>(string url)
         {
             try
@@ -354,10 +351,8 @@ namespace AlveDor
         }
 
         /// <summary>
-        /// Writes the settings, the user's own apps, the quick-start entries and, from index 2 on
-        /// (after the two built-in themes), the themes to themes.theme (two lines a theme: image,
-        /// then text) and their colours to colorlist.color (twelve lines a set: bg, sh, st, pu,
-        /// each r, g, b). The layout of each file must match load().
+        /// Writes the settings, the user's own apps, the quick-start entries and the themes after the
+        /// two built-in ones with their colours. The layout of each file must match load().
         /// </summary>
         public static void save()
         {

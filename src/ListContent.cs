@@ -1,17 +1,11 @@
 namespace AlveDor.ListContent
 {
-    /// <summary>
-    /// A changelog entry: the version and the address of its Markdown file.
-    /// </summary>
     public class CL_Content
     {
         public string Version { get; set; }
         public string File { get; set; }
     }
 
-    /// <summary>
-    /// The release and development version of one app.
-    /// </summary>
     public class appinfo_content
     {
         public string AppName { get; set; }
@@ -32,9 +26,6 @@ namespace AlveDor.ListContent
         public string theme_txt { get; set; }
     }
 
-    /// <summary>
-    /// The twelve colour values of a theme: bg, sh, st and pu, each r, g, b.
-    /// </summary>
     public class color_list_content
     {
         public byte bg_r { get; set; }

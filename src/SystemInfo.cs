@@ -8,9 +8,9 @@ namespace AlveDor
     /// </summary>
     class SystemInfo
     {
-        public string OSN; // Name und Version des Betriebssystems
-        public string OSA; // Architektur des Betriebssystems
-        public string cpuCores; // Prozessor und Anzahl der Kerne
+        public string OSN;
+        public string OSA;
+        public string cpuCores;
 
         public void getOperatingSystemInfo()
         {

@@ -1,4 +1,5 @@
 using System.Windows;
+using System.Windows.Controls;
 using AlveDor.ListContent;
 
 namespace AlveDor
@@ -17,7 +18,7 @@ namespace AlveDor
             Title = title;
         }
 
-        public add_Theme_win(int index, bool edit, string title, string theme_txt, string theme_img, byte bg_r, byte bg_g, byte bg_b, byte sh_r, byte sh_g, byte sh_b, byte st_r, byte st_g, byte st_b, byte pu_r, byte pu_g, byte pu_b)
+        public add_Theme_win(int index, bool edit, string title, string theme_txt, string theme_img, params byte[] colors)
         {
             InitializeComponent();
             this.index = index;
@@ -26,30 +27,28 @@ namespace AlveDor
 
             TB_name.Text = theme_txt;
             TB_img.Text = theme_img;
-            TB_bg_r.Text = bg_r.ToString();
-            TB_bg_g.Text = bg_g.ToString();
-            TB_bg_b.Text = bg_b.ToString();
-            TB_sh_r.Text = sh_r.ToString();
-            TB_sh_g.Text = sh_g.ToString();
-            TB_sh_b.Text = sh_b.ToString();
-            TB_st_r.Text = st_r.ToString();
-            TB_st_g.Text = st_g.ToString();
-            TB_st_b.Text = st_b.ToString();
-            TB_pu_r.Text = pu_r.ToString();
-            TB_pu_g.Text = pu_g.ToString();
-            TB_pu_b.Text = pu_b.ToString();
+            for (int i = 0; i < 12; i++)
+            {
+                color_boxes()[i].Text = colors[i].ToString();
+            }
+        }
+
+        // bg, sh, st and pu, each r, g, b
+        private TextBox[] color_boxes()
+        {
+            return new[] { TB_bg_r, TB_bg_g, TB_bg_b, TB_sh_r, TB_sh_g, TB_sh_b, TB_st_r, TB_st_g, TB_st_b, TB_pu_r, TB_pu_g, TB_pu_b };
         }
 
         private void save_btn_Click(object sender, RoutedEventArgs e)
         {
-            byte bg_r, bg_g, bg_b, sh_r, sh_g, sh_b, st_r, st_g, st_b, pu_r, pu_g, pu_b;
-            if (!(byte.TryParse(TB_bg_r.Text, out bg_r) && byte.TryParse(TB_bg_g.Text, out bg_g) && byte.TryParse(TB_bg_b.Text, out bg_b)
-                && byte.TryParse(TB_sh_r.Text, out sh_r) && byte.TryParse(TB_sh_g.Text, out sh_g) && byte.TryParse(TB_sh_b.Text, out sh_b)
-                && byte.TryParse(TB_st_r.Text, out st_r) && byte.TryParse(TB_st_g.Text, out st_g) && byte.TryParse(TB_st_b.Text, out st_b)
-                && byte.TryParse(TB_pu_r.Text, out pu_r) && byte.TryParse(TB_pu_g.Text, out pu_g) && byte.TryParse(TB_pu_b.Text, out pu_b)))
+            byte[] c = new byte[12];
+            for (int i = 0; i < 12; i++)
             {
-                new MessageBox_Win("Jede Farbe muss eine ganze Zahl von 0 bis 255 sein!", "Ungültige Farbe").ShowDialog();
-                return;
+                if (!byte.TryParse(color_boxes()[i].Text, out c[i]))
+                {
+                    new MessageBox_Win("Jede Farbe muss eine ganze Zahl von 0 bis 255 sein!", "Ungültige Farbe").ShowDialog();
+                    return;
+                }
             }
 
             themeListCT theme = new themeListCT
@@ -59,10 +58,10 @@ namespace AlveDor
             };
             color_list_content colors = new color_list_content
             {
-                bg_r = bg_r, bg_g = bg_g, bg_b = bg_b,
-                sh_r = sh_r, sh_g = sh_g, sh_b = sh_b,
-                st_r = st_r, st_g = st_g, st_b = st_b,
-                pu_r = pu_r, pu_g = pu_g, pu_b = pu_b
+                bg_r = c[0], bg_g = c[1], bg_b = c[2],
+                sh_r = c[3], sh_g = c[4], sh_b = c[5],
+                st_r = c[6], st_g = c[7], st_b = c[8],
+                pu_r = c[9], pu_g = c[10], pu_b = c[11]
             };
 
             if (edit)

@@ -22,7 +22,6 @@ namespace AlveDor
             this.url = url;
             this.name = name;
             name_TB.Text = name;
-            url_TB.Text = url;
         }
 
         private void Window_Loaded(object sender, RoutedEventArgs e)
@@ -48,7 +47,6 @@ namespace AlveDor
         private void client_DownloadProgressChanged(object sender, DownloadProgressChangedEventArgs e)
         {
             download_PB.Value = e.ProgressPercentage;
-            progress_TB.Text = e.BytesReceived / 1024 + " KB / " + e.TotalBytesToReceive / 1024 + " KB";
         }
 
         private void client_DownloadFileCompleted(object sender, AsyncCompletedEventArgs e)

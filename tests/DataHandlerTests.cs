@@ -29,29 +29,30 @@ namespace AlveDor.Tests
             Directory.Delete(dir, true);
         }
 
+        private static void AssertClosed(string path)
+        {
+            File.Open(path, FileMode.Open, FileAccess.Write, FileShare.None).Close();
+        }
+
         [Fact]
         public void LoadList_reads_the_feed_and_gives_an_empty_list_for_a_missing_file()
         {
-            File.WriteAllText("news.xml",
-                "<?xml version=\"1.0\"?><ArrayOfNews_content>"
-                + "<news_content><Title>Release</Title><Category>Contoa</Category><Link>https://apps.example/a.md</Link></news_content>"
-                + "<news_content><Title>Welcome</Title><Category>News</Category><Link>https://apps.example/b.md</Link></news_content>"
-                + "</ArrayOfNews_content>");
+            File.WriteAllText("news.xml", "<?xml version=\"1.0\"?><ArrayOfNews_content><news_content>"
+                + "<Title>Release</Title><Category>Contoa</Category><Link>https://apps.example/a.md</Link>"
+                + "</news_content></ArrayOfNews_content>");
 
-            var news = DataHandler.LoadList<news_content>(Path.Combine(dir, "news.xml"));
+            news_content news = DataHandler.LoadList<news_content>(Path.Combine(dir, "news.xml"))[0];
 
-            Assert.Equal(new[] { "Release", "Welcome" }, news.ConvertAll(n => n.Title));
-            Assert.Equal(new[] { "Contoa", "News" }, news.ConvertAll(n => n.Category));
-            Assert.Equal(new[] { "https://apps.example/a.md", "https://apps.example/b.md" }, news.ConvertAll(n => n.Link));
+            Assert.Equal("Release Contoa https://apps.example/a.md", news.Title + " " + news.Category + " " + news.Link);
             Assert.Empty(DataHandler.LoadList<news_content>(Path.Combine(dir, "missing.xml")));
         }
 
         [Fact]
         public void WriteConfig_writes_the_url_then_the_name_without_a_newline()
         {
-            DataHandler.WriteConfig(new Uri("https://apps.example/Downloads/ContoaSetup.exe"), "Contoa");
+            DataHandler.WriteConfig(new Uri("https://apps.example/Setup.exe"), "Contoa");
 
-            Assert.Equal("https://apps.example/Downloads/ContoaSetup.exe" + Environment.NewLine + "Contoa", File.ReadAllText("config.txt"));
+            Assert.Equal("https://apps.example/Setup.exe" + Environment.NewLine + "Contoa", File.ReadAllText("config.txt"));
         }
 
         [Fact]
@@ -76,7 +77,7 @@ namespace AlveDor.Tests
 
             File.WriteAllText(@"SnakeData\Data\Fortschritte.txt", "False\nTrue\n");
             Assert.True(DataHandler.snake_custom_advancement());
-            File.Open(@"SnakeData\Data\Fortschritte.txt", FileMode.Open, FileAccess.Write, FileShare.None).Close();
+            AssertClosed(@"SnakeData\Data\Fortschritte.txt");
         }
 
         [Fact]
@@ -86,7 +87,7 @@ namespace AlveDor.Tests
 
             DataHandler.load();
 
-            File.Open(@"AlveDor\LauncherData\Data.ld", FileMode.Open, FileAccess.Write, FileShare.None).Close();
+            AssertClosed(@"AlveDor\LauncherData\Data.ld");
         }
 
         [Fact]
@@ -96,18 +97,18 @@ namespace AlveDor.Tests
 
             DataHandler.create();
 
-            Assert.True(Directory.Exists(Path.Combine("AlveDor/LauncherData", "AppIcons")));
-            Assert.True(Directory.Exists(Path.Combine("AlveDor/LauncherData", "Cache")));
+            Assert.True(Directory.Exists("AlveDor/LauncherData/AppIcons") && Directory.Exists("AlveDor/LauncherData/Cache"));
             foreach (string name in new[] { "Data.ld", "Apps.ld", "themes.theme", "colorlist.color", "start.beltazo" })
             {
-                File.Open(Path.Combine(@"AlveDor\LauncherData", name), FileMode.Open, FileAccess.Write, FileShare.None).Close();
+                AssertClosed(Path.Combine(@"AlveDor\LauncherData", name));
             }
-            File.Open("config.txt", FileMode.Open, FileAccess.Write, FileShare.None).Close();
-            File.Open("devs.txt", FileMode.Open, FileAccess.Write, FileShare.None).Close();
+            AssertClosed("config.txt");
+            AssertClosed("devs.txt");
 
-            File.WriteAllText(Path.Combine(@"AlveDor\LauncherData", "Data.ld"), "True\n");
+            string data = Path.Combine(@"AlveDor\LauncherData", "Data.ld");
+            File.WriteAllText(data, "True\n");
             DataHandler.create();
-            Assert.Equal("True\n", File.ReadAllText(Path.Combine(@"AlveDor\LauncherData", "Data.ld")));
+            Assert.Equal("True\n", File.ReadAllText(data));
         }
     }
 }

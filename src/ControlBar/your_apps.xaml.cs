@@ -17,9 +17,6 @@ namespace AlveDor.ControlBar
             LB_apps.ItemsSource = Vars.yourApps_List;
         }
 
-        /// <summary>
-        /// Adds an entry from its name, address (a program's path or a URL) and optional argument.
-        /// </summary>
         private void add_btn_Click(object sender, RoutedEventArgs e)
         {
             if (TB_name.Text == "" || TB_address.Text == "")

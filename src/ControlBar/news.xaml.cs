@@ -108,7 +108,7 @@ namespace AlveDor.ControlBar
             {
                 // Matches go into a separate list so that sort_news_list keeps the category filter
                 // for the next search.
-                List<news_content> ercher = new List<news_content>();
+                List<news_content> results = new List<news_content>();
                 //suche news
                 foreach (news_content news in Vars.sort_news_list)
                 {
@@ -116,12 +116,12 @@ namespace AlveDor.ControlBar
                     if (news.Title.Contains(Newstitle.Text))
                     {
                         //füge news in liste ein.
-                        ercher.Add(news);
+                        results.Add(news);
                     }
 
                 }
                 LB_News.ItemsSource = null;
-                LB_News.ItemsSource = ercher;
+                LB_News.ItemsSource = results;
             }
         }
 

@@ -174,9 +174,9 @@ namespace AlveDor
         {
             if(Vars.theme_List.Count < 10)
             {
-                add_Theme_win thi = new add_Theme_win("Hinzufügen eines Themes");
-                thi.Closed += at_win_close;
-                thi.Show();
+                add_Theme_win at_win = new add_Theme_win("Hinzufügen eines Themes");
+                at_win.Closed += at_win_close;
+                at_win.Show();
             }
             else
             {
@@ -209,13 +209,13 @@ namespace AlveDor
             }
             else
             {
-                add_Theme_win thi = new add_Theme_win(LB_Themes.SelectedIndex,true, "Bearbeiten von " + Vars.theme_List[LB_Themes.SelectedIndex].theme_txt, Vars.theme_List[LB_Themes.SelectedIndex].theme_txt, Vars.theme_List[LB_Themes.SelectedIndex].theme_img
+                add_Theme_win at_win = new add_Theme_win(LB_Themes.SelectedIndex,true, "Bearbeiten von " + Vars.theme_List[LB_Themes.SelectedIndex].theme_txt, Vars.theme_List[LB_Themes.SelectedIndex].theme_txt, Vars.theme_List[LB_Themes.SelectedIndex].theme_img
                     , Vars.color_list[LB_Themes.SelectedIndex].bg_r, Vars.color_list[LB_Themes.SelectedIndex].bg_g, Vars.color_list[LB_Themes.SelectedIndex].bg_b
                     , Vars.color_list[LB_Themes.SelectedIndex].sh_r, Vars.color_list[LB_Themes.SelectedIndex].sh_g, Vars.color_list[LB_Themes.SelectedIndex].sh_b
                     , Vars.color_list[LB_Themes.SelectedIndex].st_r, Vars.color_list[LB_Themes.SelectedIndex].st_g, Vars.color_list[LB_Themes.SelectedIndex].st_b
                     , Vars.color_list[LB_Themes.SelectedIndex].pu_r, Vars.color_list[LB_Themes.SelectedIndex].pu_g, Vars.color_list[LB_Themes.SelectedIndex].pu_b);
-                thi.Closed += at_win_close;
-                thi.Show();
+                at_win.Closed += at_win_close;
+                at_win.Show();
             
             }
         }
@@ -263,7 +263,7 @@ namespace AlveDor
             dialog.Multiselect = false;
             if (dialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
-                bool a = false;
+                bool found = false;
                 for (int i = 0; i < Vars.supported_apps.Length; i++)
                 {
                     if (Vars.supported_apps[i] == Path.GetFileNameWithoutExtension(dialog.FileName))
@@ -274,7 +274,7 @@ namespace AlveDor
                             {
                                 MessageBox_Win messageBox = new MessageBox_Win("The app is already added to the launcher!", "Error by executing");
                                 messageBox.ShowDialog();
-                                a = true;
+                                found = true;
                                 break;
                             }
                             else if (j == Vars.apps_list.Count)
@@ -306,11 +306,11 @@ namespace AlveDor
                                 DataHandler.save();
                                 MessageBox_Win messageBox = new MessageBox_Win("The app was added succesfully to the launcher!", "success by executing");
                                 messageBox.ShowDialog();
-                                a = true;
+                                found = true;
                                 break;
                             }
                         }
-                        if (!a)
+                        if (!found)
                         {
                             continue;
                         }
@@ -320,10 +320,10 @@ namespace AlveDor
                     }
                     else
                     {
-                        a = false;
+                        found = false;
                     }
                 }
-                if (!a)
+                if (!found)
                 {
                     MessageBox_Win messageBox = new MessageBox_Win("This app isn't supported in this launcher!", "Error by executing");
                     messageBox.ShowDialog();
@@ -344,9 +344,8 @@ namespace AlveDor
         //install process of the apps
         private async void download_btn_Click(object sender, RoutedEventArgs e)
         {
-            List<string> y = new List<string>();
-            System.Collections.IList items = LB_adi.SelectedItems;
-            foreach (var item in items)
+            List<string> installed = new List<string>();
+            foreach (var item in LB_adi.SelectedItems)
             {
                 if (item is string)
                 {
@@ -356,8 +355,8 @@ namespace AlveDor
                         {
                             case "PC_Component_Info":
                                 Console.WriteLine("Install PC_Component_Info");
-                                downloader dd = new downloader("https://apps.example/Downloads/PC-InfoSetup.exe", Vars.supported_apps[2]);
-                                dd.Show();
+                                downloader pc_info_downloader = new downloader("https://apps.example/Downloads/PC-InfoSetup.exe", Vars.supported_apps[2]);
+                                pc_info_downloader.Show();
                                 using (HttpClient pclient = new HttpClient())
                                 {
                                     string Presponse = await pclient.GetStringAsync("https://api.countapi.xyz/hit/apps.example/PC_INFO_COUNTER_KEY");
@@ -366,8 +365,8 @@ namespace AlveDor
                                 break;
                             case "Contoa":
                                 Console.WriteLine("Install BELTAZO-Finance");
-                                downloader d = new downloader("https://apps.example/Downloads/ContoaSetup.exe", Vars.supported_apps[0]);
-                                d.Show();
+                                downloader contoa_downloader = new downloader("https://apps.example/Downloads/ContoaSetup.exe", Vars.supported_apps[0]);
+                                contoa_downloader.Show();
                                 using (HttpClient client = new HttpClient())
                                 {
                                     string response = await client.GetStringAsync("https://api.countapi.xyz/hit/apps.example/CONTOA_COUNTER_KEY");
@@ -376,8 +375,8 @@ namespace AlveDor
                                 break;
                             case "Fuelinfo":
                                 Console.WriteLine("Install BELTAZO-Fuelinfo");
-                                downloader de = new downloader("https://apps.example/Downloads/FuelinfoSetup.exe", Vars.supported_apps[1]);
-                                de.Show();
+                                downloader fuelinfo_downloader = new downloader("https://apps.example/Downloads/FuelinfoSetup.exe", Vars.supported_apps[1]);
+                                fuelinfo_downloader.Show();
                                 using (HttpClient fclient = new HttpClient())
                                 {
                                     string Fresponse = await fclient.GetStringAsync("https://api.countapi.xyz/hit/apps.example/FUELINFO_COUNTER_KEY");
@@ -388,8 +387,8 @@ namespace AlveDor
                                 try
                                 {
                                     Console.WriteLine("Install BELTAZO-Notas");
-                                    downloader di = new downloader("https://apps.example/Downloads/NotivitySetup.exe", Vars.supported_apps[3]);
-                                    di.Show();
+                                    downloader notivity_downloader = new downloader("https://apps.example/Downloads/NotivitySetup.exe", Vars.supported_apps[3]);
+                                    notivity_downloader.Show();
                                     using (HttpClient Nclient = new HttpClient())
                                     {
                                         string Nresponse = await Nclient.GetStringAsync("https://api.countapi.xyz/hit/apps.example/FUELINFO_COUNTER_KEY");
@@ -410,11 +409,11 @@ namespace AlveDor
                         Console.WriteLine(ex.Message);
                     }
                 }
-                y.Add(item.ToString());
+                installed.Add(item.ToString());
             }
-            for (int i = 0; i < y.Count; i++)
+            for (int i = 0; i < installed.Count; i++)
             {
-                LB_adi.Items.Remove(y[i]);
+                LB_adi.Items.Remove(installed[i]);
             }
         }
 

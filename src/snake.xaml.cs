@@ -74,10 +74,10 @@ namespace AlveDor
                     Console.WriteLine("Anscheind nicht!");
                 }
             }
-            catch (Exception s)
+            catch (Exception ex)
             {
-                MessageBox_Win mew = new MessageBox_Win(s.Message, "Error by trying to start application");
-                mew.ShowDialog();
+                MessageBox_Win messageBox = new MessageBox_Win(ex.Message, "Error by trying to start application");
+                messageBox.ShowDialog();
             }
 
         }
@@ -89,14 +89,14 @@ namespace AlveDor
             //öffnet das Add_theme Fenster
             if (Vars.theme_List.Count >= 10 )
             {
-                MessageBox_Win mew = new MessageBox_Win("Sie haben die maximale Anzahl an verfügbaren Themes erreicht", "Maximale Themes Kapazität erreicht");
-                mew.Show();
+                MessageBox_Win messageBox = new MessageBox_Win("Sie haben die maximale Anzahl an verfügbaren Themes erreicht", "Maximale Themes Kapazität erreicht");
+                messageBox.Show();
             }
             else
             {
-                add_Theme_win mew = new add_Theme_win("Hinzufügen eines Themes");
-                mew.Closed += at_win_close;
-                mew.Show();
+                add_Theme_win at_win = new add_Theme_win("Hinzufügen eines Themes");
+                at_win.Closed += at_win_close;
+                at_win.Show();
             }
 
         }
@@ -112,9 +112,9 @@ namespace AlveDor
                 DataHandler.Snake_custom(Vars.color_list[LB_Themes.SelectedIndex].bg_r, Vars.color_list[LB_Themes.SelectedIndex].bg_g, Vars.color_list[LB_Themes.SelectedIndex].bg_b, Vars.color_list[LB_Themes.SelectedIndex].st_r, Vars.color_list[LB_Themes.SelectedIndex].st_g, Vars.color_list[LB_Themes.SelectedIndex].st_b, Vars.color_list[LB_Themes.SelectedIndex].sh_r, Vars.color_list[LB_Themes.SelectedIndex].sh_g, Vars.color_list[LB_Themes.SelectedIndex].sh_b, Vars.color_list[LB_Themes.SelectedIndex].pu_r, Vars.color_list[LB_Themes.SelectedIndex].pu_g, Vars.color_list[LB_Themes.SelectedIndex].pu_b);
                 Vars.current_sel_theme = LB_Themes.SelectedIndex;
             }
-            catch (Exception s)
+            catch (Exception ex)
             {
-                Console.WriteLine(s.Message);
+                Console.WriteLine(ex.Message);
             }
             DataHandler.Snake_Music();
             DataHandler.save();
@@ -126,14 +126,14 @@ namespace AlveDor
             // runs too.
             if (LB_Themes.SelectedIndex <= 1)
             {
-                MessageBox_Win mew = new MessageBox_Win("Das Bearbeiten der Standard Themes ist nicht möglich", "Aktion kann nicht ausgeführt werden");
-                mew.Show();
+                MessageBox_Win messageBox = new MessageBox_Win("Das Bearbeiten der Standard Themes ist nicht möglich", "Aktion kann nicht ausgeführt werden");
+                messageBox.Show();
             }
             else
             {
-                add_Theme_win mew = new add_Theme_win(LB_Themes.SelectedIndex, true, "Bearbeiten von " + Vars.theme_List[LB_Themes.SelectedIndex].theme_txt, Vars.theme_List[LB_Themes.SelectedIndex].theme_txt, Vars.theme_List[LB_Themes.SelectedIndex].theme_img, Vars.color_list[LB_Themes.SelectedIndex].bg_r, Vars.color_list[LB_Themes.SelectedIndex].bg_g, Vars.color_list[LB_Themes.SelectedIndex].bg_b, Vars.color_list[LB_Themes.SelectedIndex].sh_r, Vars.color_list[LB_Themes.SelectedIndex].sh_g, Vars.color_list[LB_Themes.SelectedIndex].sh_b, Vars.color_list[LB_Themes.SelectedIndex].st_r, Vars.color_list[LB_Themes.SelectedIndex].st_g, Vars.color_list[LB_Themes.SelectedIndex].st_b, Vars.color_list[LB_Themes.SelectedIndex].pu_r, Vars.color_list[LB_Themes.SelectedIndex].pu_g, Vars.color_list[LB_Themes.SelectedIndex].pu_b);
-                mew.Closed += at_win_close;
-                mew.Show();
+                add_Theme_win at_win = new add_Theme_win(LB_Themes.SelectedIndex, true, "Bearbeiten von " + Vars.theme_List[LB_Themes.SelectedIndex].theme_txt, Vars.theme_List[LB_Themes.SelectedIndex].theme_txt, Vars.theme_List[LB_Themes.SelectedIndex].theme_img, Vars.color_list[LB_Themes.SelectedIndex].bg_r, Vars.color_list[LB_Themes.SelectedIndex].bg_g, Vars.color_list[LB_Themes.SelectedIndex].bg_b, Vars.color_list[LB_Themes.SelectedIndex].sh_r, Vars.color_list[LB_Themes.SelectedIndex].sh_g, Vars.color_list[LB_Themes.SelectedIndex].sh_b, Vars.color_list[LB_Themes.SelectedIndex].st_r, Vars.color_list[LB_Themes.SelectedIndex].st_g, Vars.color_list[LB_Themes.SelectedIndex].st_b, Vars.color_list[LB_Themes.SelectedIndex].pu_r, Vars.color_list[LB_Themes.SelectedIndex].pu_g, Vars.color_list[LB_Themes.SelectedIndex].pu_b);
+                at_win.Closed += at_win_close;
+                at_win.Show();
             }
 
 
@@ -143,8 +143,8 @@ namespace AlveDor
         {
             if (LB_Themes.SelectedIndex <= 1)
             {
-                MessageBox_Win mew = new MessageBox_Win("Das Löschen der Standard Themes ist nicht möglich", "Aktion kann nicht ausgeführt werden");
-                mew.Show();
+                MessageBox_Win messageBox = new MessageBox_Win("Das Löschen der Standard Themes ist nicht möglich", "Aktion kann nicht ausgeführt werden");
+                messageBox.Show();
             }
             else
             {

@@ -52,17 +52,17 @@ namespace AlveDor
             {
                 try
                 {
-                    int a = -1;
+                    int app_index = -1;
                     for (int i = 0; i < Vars.apps_list.Count; i++)
                     {
                         if (Vars.apps_list[i].app_name == Vars.supported_apps[1])
                         {
-                            a = i;
+                            app_index = i;
                         }
                     }
                     ProcessStartInfo startInfo = new ProcessStartInfo();
-                    startInfo.WorkingDirectory = Path.GetDirectoryName(Vars.apps_list[a].path);
-                    startInfo.FileName = Vars.apps_list[a].path;
+                    startInfo.WorkingDirectory = Path.GetDirectoryName(Vars.apps_list[app_index].path);
+                    startInfo.FileName = Vars.apps_list[app_index].path;
 
                     Process.Start(startInfo);
 
@@ -109,17 +109,17 @@ namespace AlveDor
                     {
                         try
                         {
-                            int a = -1;
+                            int app_index = -1;
                             for (int i = 0; i < Vars.apps_list.Count; i++)
                             {
                                 if (Vars.apps_list[i].app_name == Vars.supported_apps[1])
                                 {
-                                    a = i;
+                                    app_index = i;
                                 }
                             }
                             ProcessStartInfo startInfo = new ProcessStartInfo();
-                            startInfo.WorkingDirectory = Path.GetDirectoryName(Vars.apps_list[a].path);
-                            startInfo.FileName = Vars.apps_list[a].path;
+                            startInfo.WorkingDirectory = Path.GetDirectoryName(Vars.apps_list[app_index].path);
+                            startInfo.FileName = Vars.apps_list[app_index].path;
 
                             Process.Start(startInfo);
 

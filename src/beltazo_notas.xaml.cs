@@ -92,8 +92,8 @@ namespace AlveDor
                         if (!File.Exists("C:/Users/" + Environment.UserName + "/AppData/Local/Programs/Notivity/Notivity.exe") || Vars.ntDevVersion != this.dev_ver_TB.Text)
                         {
                             //start updater
-                            downloader dg = new downloader("https://apps.example/Downloads/Devs/NotivitySetup.exe", "Notivity");
-                            dg.Show();
+                            downloader downloader = new downloader("https://apps.example/Downloads/Devs/NotivitySetup.exe", "Notivity");
+                            downloader.Show();
                             Vars.ntDevVersion = this.dev_ver_TB.Text;
                             DataHandler.Devs_LoadSave(true);
                         }
@@ -171,8 +171,8 @@ namespace AlveDor
 
         private void bdr_img_SizeChanged(object sender, SizeChangedEventArgs e)
         {
-            var a = sender as Border;
-            a.Height = a.ActualWidth / 2.35;
+            var border = sender as Border;
+            border.Height = border.ActualWidth / 2.35;
         }
 
         private async void Open_clAsync()

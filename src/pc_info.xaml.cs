@@ -52,18 +52,18 @@ namespace AlveDor
             {
                 try
                 {
-                    int a = -1;
+                    int app_index = -1;
                     for (int i = 0; i < Vars.apps_list.Count; i++)
                     {
                         if (Vars.apps_list[i].app_name == Vars.supported_apps[2])
                         {
-                            a = i;
+                            app_index = i;
                         }
                     }
                     ProcessStartInfo startInfo = new ProcessStartInfo();
-                    startInfo.WorkingDirectory = Path.GetDirectoryName(Vars.apps_list[a].path);
-                    Console.WriteLine(Path.GetDirectoryName(Vars.apps_list[a].path));
-                    startInfo.FileName = Vars.apps_list[a].path;
+                    startInfo.WorkingDirectory = Path.GetDirectoryName(Vars.apps_list[app_index].path);
+                    Console.WriteLine(Path.GetDirectoryName(Vars.apps_list[app_index].path));
+                    startInfo.FileName = Vars.apps_list[app_index].path;
 
                     Process.Start(startInfo);
 
@@ -110,18 +110,18 @@ namespace AlveDor
                     {
                         try
                         {
-                            int a = -1;
+                            int app_index = -1;
                             for (int i = 0; i < Vars.apps_list.Count; i++)
                             {
                                 if (Vars.apps_list[i].app_name == Vars.supported_apps[2])
                                 {
-                                    a = i;
+                                    app_index = i;
                                 }
                             }
                             ProcessStartInfo startInfo = new ProcessStartInfo();
-                            startInfo.WorkingDirectory = Path.GetDirectoryName(Vars.apps_list[a].path);
-                            Console.WriteLine(Path.GetDirectoryName(Vars.apps_list[a].path));
-                            startInfo.FileName = Vars.apps_list[a].path;
+                            startInfo.WorkingDirectory = Path.GetDirectoryName(Vars.apps_list[app_index].path);
+                            Console.WriteLine(Path.GetDirectoryName(Vars.apps_list[app_index].path));
+                            startInfo.FileName = Vars.apps_list[app_index].path;
 
                             Process.Start(startInfo);
 

@@ -94,10 +94,8 @@ namespace AlveDor
                     cnt_yi.Foreground = System.Windows.Media.Brushes.White;
                     cnt_yn.Foreground = System.Windows.Media.Brushes.White;
                     // WindowTitle is an application-level resource, so anything bound to it with
-                    // DynamicResource picks up the new title at once. string.Format with no
-                    // arguments returns the text unchanged. Any literal brace added to a title
-                    // would make it throw FormatException.
-                    System.Windows.Application.Current.Resources["WindowTitle"] = string.Format("News");
+                    // DynamicResource picks up the new title at once.
+                    System.Windows.Application.Current.Resources["WindowTitle"] = "News";
 
                     break;
                 // This label and the three tool cases below must match the values stored in
@@ -142,7 +140,7 @@ namespace AlveDor
                     cnt_sn.Foreground = System.Windows.Media.Brushes.White;
                     cnt_yi.Foreground = System.Windows.Media.Brushes.White;
                     cnt_yn.Foreground = System.Windows.Media.Brushes.White;
-                    System.Windows.Application.Current.Resources["WindowTitle"] = string.Format("Notivity");
+                    System.Windows.Application.Current.Resources["WindowTitle"] = "Notivity";
 
                     break;
                 case "Contoa":
@@ -180,7 +178,7 @@ namespace AlveDor
                     cnt_yi.Foreground = System.Windows.Media.Brushes.White;
                     cnt_yn.Foreground = System.Windows.Media.Brushes.White;
                     // The finance tool's title is its menu label "Contoa", matching cnt_pfn.
-                    System.Windows.Application.Current.Resources["WindowTitle"] = string.Format("Contoa");
+                    System.Windows.Application.Current.Resources["WindowTitle"] = "Contoa";
 
                     break;
                 case "Fuelinfo":
@@ -217,7 +215,7 @@ namespace AlveDor
                     cnt_sn.Foreground = System.Windows.Media.Brushes.White;
                     cnt_yi.Foreground = System.Windows.Media.Brushes.White;
                     cnt_yn.Foreground = System.Windows.Media.Brushes.White;
-                    System.Windows.Application.Current.Resources["WindowTitle"] = string.Format("Fuelinfo");
+                    System.Windows.Application.Current.Resources["WindowTitle"] = "Fuelinfo";
 
                     break;
                 // The PC info key has a different form from the other tool keys. A stored start
@@ -256,7 +254,7 @@ namespace AlveDor
                     cnt_sn.Foreground = System.Windows.Media.Brushes.White;
                     cnt_yi.Foreground = System.Windows.Media.Brushes.White;
                     cnt_yn.Foreground = System.Windows.Media.Brushes.White;
-                    System.Windows.Application.Current.Resources["WindowTitle"] = string.Format("PC-Info");
+                    System.Windows.Application.Current.Resources["WindowTitle"] = "PC-Info";
 
                     break;
                 case "Your Apps":
@@ -293,7 +291,7 @@ namespace AlveDor
                     cnt_sn.Foreground = System.Windows.Media.Brushes.White;
                     cnt_yi.Foreground = SystemParameters.WindowGlassBrush;
                     cnt_yn.Foreground = SystemParameters.WindowGlassBrush;
-                    System.Windows.Application.Current.Resources["WindowTitle"] = string.Format("Your Apps");
+                    System.Windows.Application.Current.Resources["WindowTitle"] = "Your Apps";
 
                     break;
                 case "Settings":
@@ -330,7 +328,7 @@ namespace AlveDor
                     cnt_sn.Foreground = SystemParameters.WindowGlassBrush;
                     cnt_yi.Foreground = System.Windows.Media.Brushes.White;
                     cnt_yn.Foreground = System.Windows.Media.Brushes.White;
-                    System.Windows.Application.Current.Resources["WindowTitle"] = string.Format("Settings");
+                    System.Windows.Application.Current.Resources["WindowTitle"] = "Settings";
 
                     break;
                 // Same result as the "News" case. Keep the two in step when changing the News
@@ -369,7 +367,7 @@ namespace AlveDor
                     cnt_sn.Foreground = System.Windows.Media.Brushes.White;
                     cnt_yi.Foreground = System.Windows.Media.Brushes.White;
                     cnt_yn.Foreground = System.Windows.Media.Brushes.White;
-                    System.Windows.Application.Current.Resources["WindowTitle"] = string.Format("News");
+                    System.Windows.Application.Current.Resources["WindowTitle"] = "News";
 
                     break;
             }
@@ -424,7 +422,7 @@ namespace AlveDor
             cnt_sn.Foreground = System.Windows.Media.Brushes.White;
             cnt_yi.Foreground = System.Windows.Media.Brushes.White;
             cnt_yn.Foreground = System.Windows.Media.Brushes.White;
-            System.Windows.Application.Current.Resources["WindowTitle"] = string.Format("News");
+            System.Windows.Application.Current.Resources["WindowTitle"] = "News";
         }
 
         /// <summary>
@@ -476,7 +474,7 @@ namespace AlveDor
             cnt_sn.Foreground = System.Windows.Media.Brushes.White;
             cnt_yi.Foreground = System.Windows.Media.Brushes.White;
             cnt_yn.Foreground = System.Windows.Media.Brushes.White;
-            System.Windows.Application.Current.Resources["WindowTitle"] = string.Format("Contoa");
+            System.Windows.Application.Current.Resources["WindowTitle"] = "Contoa";
         }
 
         /// <summary>
@@ -518,7 +516,7 @@ namespace AlveDor
             cnt_sn.Foreground = System.Windows.Media.Brushes.White;
             cnt_yi.Foreground = System.Windows.Media.Brushes.White;
             cnt_yn.Foreground = System.Windows.Media.Brushes.White;
-            System.Windows.Application.Current.Resources["WindowTitle"] = string.Format("Fuelinfo");
+            System.Windows.Application.Current.Resources["WindowTitle"] = "Fuelinfo";
         }
 
         /// <summary>
@@ -561,7 +559,7 @@ namespace AlveDor
             cnt_yi.Foreground = System.Windows.Media.Brushes.White;
             cnt_yn.Foreground = System.Windows.Media.Brushes.White;
 
-            System.Windows.Application.Current.Resources["WindowTitle"] = string.Format("PC-Info");
+            System.Windows.Application.Current.Resources["WindowTitle"] = "PC-Info";
         }
 
         /// <summary>
@@ -603,7 +601,7 @@ namespace AlveDor
             cnt_sn.Foreground = System.Windows.Media.Brushes.White;
             cnt_yi.Foreground = System.Windows.Media.Brushes.White;
             cnt_yn.Foreground = System.Windows.Media.Brushes.White;
-            System.Windows.Application.Current.Resources["WindowTitle"] = string.Format("Notivity");
+            System.Windows.Application.Current.Resources["WindowTitle"] = "Notivity";
         }
 
         /// <summary>
@@ -645,7 +643,7 @@ namespace AlveDor
             cnt_sn.Foreground = SystemParameters.WindowGlassBrush;
             cnt_yi.Foreground = System.Windows.Media.Brushes.White;
             cnt_yn.Foreground = System.Windows.Media.Brushes.White;
-            System.Windows.Application.Current.Resources["WindowTitle"] = string.Format("Settings");
+            System.Windows.Application.Current.Resources["WindowTitle"] = "Settings";
         }
 
         /// <summary>
@@ -686,7 +684,7 @@ namespace AlveDor
             cnt_sn.Foreground = System.Windows.Media.Brushes.White;
             cnt_yi.Foreground = SystemParameters.WindowGlassBrush;
             cnt_yn.Foreground = SystemParameters.WindowGlassBrush;
-            System.Windows.Application.Current.Resources["WindowTitle"] = string.Format("Your Apps");
+            System.Windows.Application.Current.Resources["WindowTitle"] = "Your Apps";
         }
 
         /// <summary>

@@ -600,7 +600,6 @@ namespace AlveDor
                     pu_b = 0
                 });
 
-                int count = 0;
                 // Reads two lines per theme: image path first, then display text.
                 while (!tmlist.EndOfStream)
                 {
@@ -610,7 +609,6 @@ namespace AlveDor
                         theme_txt = tmlist.ReadLine()
                     }) ;
                     Console.WriteLine(tmlist.EndOfStream);
-                    count++;
                 }
                 tmlist.Close();
             }
@@ -622,8 +620,6 @@ namespace AlveDor
             try
             {
                 StreamReader cllist = new StreamReader(@"AlveDor\LauncherData\colorlist.color");
-
-                int count = 0;
 
                 // Reads twelve byte lines per colour set, three each for background, snake, stone
                 // and border. A value outside 0 to 255 makes byte.Parse throw, which stops reading
@@ -654,7 +650,6 @@ namespace AlveDor
                     });
 
                     Console.WriteLine(cllist.EndOfStream);
-                    count++;
                 }
 
                 cllist.Close();
@@ -795,13 +790,9 @@ namespace AlveDor
                 using (StreamReader loadAd = new StreamReader(@"SnakeData\Data\Fortschritte.txt"))
                 {
                     Boolean customize = false;
-
-                    int c = 0;
                     while (!loadAd.EndOfStream)
                     {
                         customize = Boolean.Parse(loadAd.ReadLine());
-
-                        c++;
                     }
                     Console.WriteLine(customize);
                     return customize;

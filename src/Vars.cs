@@ -51,7 +51,6 @@ namespace AlveDor
         public static bool IsConnectedToInternet()// boollsche Aussage ob man mit dem Netzwerk verbunden ist
         {
             string pingurl = "status-check.example";
-            bool result = false;
 
             using (Ping p = new Ping())
             {
@@ -66,7 +65,7 @@ namespace AlveDor
                 catch { }
             }
 
-            return result;
+            return false;
             
         }
         /// <summary>

@@ -23,10 +23,10 @@ namespace AlveDor
             InitializeComponent();
             //initialize News
             Vars.app_news_list.Clear();
-            foreach (var i in Vars.news_list)
+            foreach (var content in Vars.news_list)
             {
-                if(i.Category == "Notivity" || i.Category == "News")
-                Vars.app_news_list.Add(i);
+                if(content.Category == "Notivity" || content.Category == "News")
+                Vars.app_news_list.Add(content);
             }
             LB_an.ItemsSource = Vars.app_news_list;
             LB_cl.ItemsSource = Vars.beltazo_notas_list;
